@@ -47,11 +47,13 @@ namespace lab3_C_Sharp
             bus.StartSpeed(200);
             bus.SpeedUp(10);
             Assert.Contains("\nS-210\n", Capture(bus.Print));
+            bus.StartSpeed(200);
             bus.SpeedUp(60);
             Assert.Contains("\nS-240\n", Capture(bus.Print));
             bus.StartSpeed(30);
             bus.SpeedDown(10);
             Assert.Contains("\nS-20\n", Capture(bus.Print));
+            bus.StartSpeed(30);
             bus.SpeedDown(50);
             Assert.Contains("\nS-0\n", Capture(bus.Print));
         }
