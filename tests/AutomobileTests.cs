@@ -44,18 +44,16 @@ namespace lab3_C_Sharp
         {
             var bus = new Bus(0, 0, 240);
             Assert.Equal(240, bus.GetMaxSpeed());
-            bus.StartSpeed(200);
-            bus.SpeedUp(10);
-            Assert.Contains("\nS-210\n", Capture(bus.Print));
-            bus.StartSpeed(200);
-            bus.SpeedUp(60);
-            Assert.Contains("\nS-240\n", Capture(bus.Print));
-            bus.StartSpeed(30);
-            bus.SpeedDown(10);
-            Assert.Contains("\nS-20\n", Capture(bus.Print));
-            bus.StartSpeed(30);
-            bus.SpeedDown(50);
-            Assert.Contains("\nS-0\n", Capture(bus.Print));
+            string CardAfter(int start, Action<int> change, int value)
+            {
+                bus.StartSpeed(start);
+                change(value);
+                return Capture(bus.Print);
+            }
+            Assert.Contains("\nS-210\n", CardAfter(200, bus.SpeedUp, 10));
+            Assert.Contains("\nS-240\n", CardAfter(200, bus.SpeedUp, 60));
+            Assert.Contains("\nS-20\n", CardAfter(30, bus.SpeedDown, 10));
+            Assert.Contains("\nS-0\n", CardAfter(30, bus.SpeedDown, 50));
         }
 
         [Fact]
