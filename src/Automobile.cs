@@ -127,9 +127,9 @@ namespace lab3_C_Sharp
         readonly string[] drivers = new string[]
         {   "Модельный Фёдор", "Опытный Юрий", "Штампов Ярослав",
             "Болванов Артём", "Пустов Богдан", "Безымянный Вадим", "Неизвестный Глеб"};
-        public Car(int randSportcars, int randDrivers, int maxSpeed) : base(maxSpeed, "Car")
+        public Car(int randCars, int randDrivers, int maxSpeed) : base(maxSpeed, "Car")
         {
-            this.Auto = car[randSportcars];
+            this.Auto = car[randCars];
             this.Driver = drivers[randDrivers];           
         }
         public override void Print()
